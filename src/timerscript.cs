@@ -1,0 +1,57 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class timerscript : MonoBehaviour
+{
+
+	float time_remaining;
+	public GameObject fail_panel;
+	public Text timer;
+
+
+
+	// Use this for initialization
+	void Start ()
+	{
+		// Same table as timer_sn except levels 0 and 1, which get 150 and 160 here. Levels above 8
+		// or below 0 get 230.
+		if (PlayerPrefs.GetInt ("level") == 0) {
+			time_remaining = 150;
+		} else if (PlayerPrefs.GetInt ("level") == 1) {
+			time_remaining = 160;
+		} else if (PlayerPrefs.GetInt ("level") == 2) {
+			time_remaining = 165;
+		} else if (PlayerPrefs.GetInt ("level") == 3) {
+			time_remaining = 190;
+		} else if (PlayerPrefs.GetInt ("level") == 4) {
+			time_remaining = 190;
+		} else if (PlayerPrefs.GetInt ("level") == 5) {
+			time_remaining = 200;
+		} else if (PlayerPrefs.GetInt ("level") == 6) {
+			time_remaining = 220;
+		} else if (PlayerPrefs.GetInt ("level") == 7) {
+			time_remaining = 230; 
+		} else if (PlayerPrefs.GetInt ("level") == 8) {
+			time_remaining = 230;
+		} else {
+			time_remaining = 230;
+		}
+
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+        // Time.deltaTime is scaled, so the countdown stops while timeScale is 0.
+        time_remaining -= Time.deltaTime;
+        if (time_remaining < 0)
+        {
+            fail_panel.SetActive(true);
+        }    
+        else
+        {
+            // The cast truncates, so 0.7 seconds left shows as 0.
+            timer.text = ((int)time_remaining).ToString();
+        }
+    }
+}
