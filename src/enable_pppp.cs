@@ -20,7 +20,7 @@ public class enable_pppp : MonoBehaviour {
 	void OnTriggerEnter(Collider other){
 		foreach (GameObject pe in persons) {
 			pe.SetActive(true);
-			pe.GetComponent<creat_person>().enabled = false;
+			pe.GetComponent<charprefab>().enabled = false;
 			Invoke("enable",4);
 		}
 		
@@ -28,7 +28,7 @@ public class enable_pppp : MonoBehaviour {
 
 	void enable(){
 		foreach (GameObject pe in persons) {
-			pe.GetComponent<creat_person>().enabled = true;
+			pe.GetComponent<charprefab>().enabled = true;
 			Invoke("enable",4);
 		}
 		

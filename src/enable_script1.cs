@@ -55,7 +55,7 @@ public class enable_script1 : MonoBehaviour {
 			for(int i=0;i<=models.Length-1;i++){
 				
 				
-				models[i].gameObject.GetComponent<chractoerM>().enabled=false;
+				models[i].gameObject.GetComponent<charctermove>().enabled=false;
 			}
 		}
 		

@@ -36,7 +36,7 @@ public class out_going : MonoBehaviour {
 			yield return new WaitForSeconds(2);
 			
 			models[i].transform.position = transform.position;
-			models[i].gameObject.GetComponent<CharacterLeaveScript>().enabled=true;
+			models[i].gameObject.GetComponent<leave_bus>().enabled=true;
 			
 			
 			

@@ -1,0 +1,65 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+// The engine stand-in's state is static: tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Builds objects in code as a scene would, each test from a clean scene.</summary>
+public abstract class Scene
+{
+    protected Scene()
+    {
+        Frames.Reset();
+        AdLog.Reset();
+    }
+
+    protected static GameObject Go(string name = "go", bool active = true)
+    {
+        var go = new GameObject(name);
+        go.SetActive(active);
+        return go;
+    }
+
+    protected static T Add<T>(string name = "go") where T : Component, new()
+    {
+        return Go(name).AddComponent<T>();
+    }
+
+    protected static GameObject[] Gos(int n, string name = "go")
+    {
+        var all = new GameObject[n];
+        for (int i = 0; i < n; i++) all[i] = Go(name + i);
+        return all;
+    }
+
+    protected static Slider Slider(float value, float max = 40f)
+    {
+        var s = Add<Slider>("slider");
+        s.maxValue = max;
+        s.value = value;
+        return s;
+    }
+
+    protected static Text Text() { return Add<Text>("text"); }
+
+    /// <summary>An object with a collider, tagged, as the other side of a trigger.</summary>
+    protected static Collider Other(string tag, string name = "other")
+    {
+        var go = Go(name);
+        go.tag = tag;
+        return go.AddComponent<BoxCollider>();
+    }
+
+    protected static void Enter(Component trigger, Collider other) { trigger.gameObject.SendMessage("OnTriggerEnter", other); }
+
+    protected static void Tap(Action button)
+    {
+        button();
+        Frames.Step();
+    }
+
+    protected static string Active() { return UnityEngine.SceneManagement.SceneManager.GetActiveScene().name; }
+    protected static int ActiveIndex() { return UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex; }
+}
