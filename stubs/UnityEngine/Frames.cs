@@ -115,7 +115,15 @@ namespace UnityEngine
 
         static bool Advance(Routine r)
         {
-            if (!r.steps.MoveNext()) return false;
+            try
+            {
+                if (!r.steps.MoveNext()) return false;
+            }
+            catch (System.Exception e)
+            {
+                Debug.Log(e);
+                return false;
+            }
             r.wait = r.steps.Current is WaitForSeconds w ? w.seconds : 0f;
             return true;
         }

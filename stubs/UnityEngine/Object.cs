@@ -228,7 +228,8 @@ namespace UnityEngine
             }
             catch (TargetInvocationException e)
             {
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                // As in Unity, an exception in a script is logged and the frame goes on.
+                Debug.Log(e.InnerException);
             }
         }
 
