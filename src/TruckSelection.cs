@@ -99,8 +99,8 @@ public class TruckSelection : MonoBehaviour
 	//Save Tuck items 
 	public void TruckSelect()
 	{
-		// The chosen index is saved under "Trucks" for the next scene to read.
-		PlayerPrefs.SetInt("Trucks", items);
+		// The chosen index is saved under "Vehicle_NO", where the vehicle spawners read it.
+		PlayerPrefs.SetInt("Vehicle_NO", items);
 		SceneManager.LoadScene("ModeSelection");
 	}
 

@@ -106,7 +106,8 @@ public class animtrigger : MonoBehaviour {
 
 			admob.Admob.Instance().showBannerRelative (new admob.AdSize (280,200), admob.AdPosition.TOP_RIGHT, 0,"compright");
 				
-			} else if (gameslider.value >= 2.1f) 
+			}
+		} else if (gameslider.value >= 2.1f) 
 			{
 				Debug.Log ("bugging");
 				if (adbool) {
@@ -135,7 +136,6 @@ public class animtrigger : MonoBehaviour {
 			// This banner is shown after any speed that takes either branch.
 			admob.Admob.Instance().showBannerRelative (new admob.AdSize (280,132), admob.AdPosition.TOP_LEFT, 0,"medifailleft");
 
-		}
 		// WaitForSeconds follows timeScale, so a frozen timer stalls this resume step.
 		yield return new WaitForSeconds (6);
 		Time.timeScale = 1;

@@ -59,7 +59,7 @@ public class canvas_script : MonoBehaviour {
 	
 	public void setting_button(){
 		
-		level_select_snow=true;
+		setting_panel=true;
 		
 		Application.LoadLevel(0);
 		Time.timeScale=1.0f;

@@ -31,64 +31,64 @@ public class complete_panel : MonoBehaviour {
 		// Each "level" from 0 to 8 has its own reward and panel delay. Any other value gets 220
 		// coins after 13 seconds.
 		if (PlayerPrefs.GetInt ("level") == 0) {
-			PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") + 120);
+			PlayerPrefs.SetInt ("totalcoins", PlayerPrefs.GetInt ("totalcoins") + 120);
 			// Invoke counts scaled time, so while Time.timeScale is 0 the panel does not appear.
 			Invoke ("comp", 8f);
 		}
 
 		else if(PlayerPrefs.GetInt ("level") == 1)
 		{
-			PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") + 150);
+			PlayerPrefs.SetInt ("totalcoins", PlayerPrefs.GetInt ("totalcoins") + 150);
 			Invoke ("comp", 15f);
 
 		}
 
 		else if(PlayerPrefs.GetInt ("level") == 2)
 		{
-			PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") + 150);
+			PlayerPrefs.SetInt ("totalcoins", PlayerPrefs.GetInt ("totalcoins") + 150);
 			Invoke ("comp", 17f);
 
 		}
 
 		else if(PlayerPrefs.GetInt ("level") == 3)
 		{
-			PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") + 160);
+			PlayerPrefs.SetInt ("totalcoins", PlayerPrefs.GetInt ("totalcoins") + 160);
 			Invoke ("comp", 8f);
 
 		}
 
 		else if(PlayerPrefs.GetInt ("level") == 4)
 		{
-			PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") + 160);
+			PlayerPrefs.SetInt ("totalcoins", PlayerPrefs.GetInt ("totalcoins") + 160);
 			Invoke ("comp", 17f);
 
 		}
 		else if(PlayerPrefs.GetInt ("level") == 5)
 		{
-			PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") + 170);
+			PlayerPrefs.SetInt ("totalcoins", PlayerPrefs.GetInt ("totalcoins") + 170);
 			Invoke ("comp", 18f);
 
 		}
 		else if(PlayerPrefs.GetInt ("level") == 6)
 		{
-			PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") + 170);
+			PlayerPrefs.SetInt ("totalcoins", PlayerPrefs.GetInt ("totalcoins") + 170);
 			Invoke ("comp", 11f);
 
 		}
 		else if(PlayerPrefs.GetInt ("level") == 7)
 		{
-			PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") + 180);
+			PlayerPrefs.SetInt ("totalcoins", PlayerPrefs.GetInt ("totalcoins") + 180);
 			Invoke ("comp", 9f);
 
 		}
 		else if(PlayerPrefs.GetInt ("level") == 8)
 		{
-			PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") + 180);
+			PlayerPrefs.SetInt ("totalcoins", PlayerPrefs.GetInt ("totalcoins") + 180);
 			Invoke ("comp", 8f);
 
 		}
 		else {
-			PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") + 220);
+			PlayerPrefs.SetInt ("totalcoins", PlayerPrefs.GetInt ("totalcoins") + 220);
 			Invoke ("comp", 13f);
 
 		}

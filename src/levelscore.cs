@@ -102,10 +102,8 @@ public class levelscore : MonoBehaviour {
 			
 			coins =  PlayerPrefs.GetInt("totalcoins");
 			print(coins);
-			// The earned-xp text is written before the value is set to 5, so the first stop shows
-			// the earlier value.
-			textxpearnedlevelcompete.text = xpearnedlevelcomplete.ToString();
 			xpearnedlevelcomplete =5;
+			textxpearnedlevelcompete.text = xpearnedlevelcomplete.ToString();
 			
 			
 			coinslevelcompletes.text = coins.ToString();

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -50,6 +51,33 @@ public abstract class Scene
         var go = Go(name);
         go.tag = tag;
         return go.AddComponent<BoxCollider>();
+    }
+
+    /// <summary>Wires every unset public Text field with a Text and GameObject field with an
+    /// inactive object named after it, as a scene would.</summary>
+    protected static T Wire<T>(T c) where T : Component
+    {
+        foreach (var f in typeof(T).GetFields().Where(f => !f.IsStatic && f.GetValue(c) == null))
+        {
+            if (f.FieldType == typeof(Text)) f.SetValue(c, Text());
+            if (f.FieldType == typeof(GameObject)) f.SetValue(c, Go(f.Name, false));
+        }
+        return c;
+    }
+
+    /// <summary>The twelve carriages (t41..e3) that the ride scripts stop and start, each a
+    /// movefrvd on the given speed slider.</summary>
+    protected static movefrvd[] Carriages(Component c, Slider speed)
+    {
+        return "t41 t42 t43 p1 p2 p3 c1 c2 c3 e1 e2 e3".Split(' ').Select(n =>
+        {
+            var go = Go(n);
+            go.AddComponent<AudioSource>();
+            var m = go.AddComponent<movefrvd>();
+            m.sliderspeed = speed;
+            c.GetType().GetField(n).SetValue(c, go);
+            return m;
+        }).ToArray();
     }
 
     protected static void Enter(Component trigger, Collider other) { trigger.gameObject.SendMessage("OnTriggerEnter", other); }
