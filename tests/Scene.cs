@@ -28,10 +28,10 @@ public abstract class Scene
         return Go(name).AddComponent<T>();
     }
 
-    protected static GameObject[] Gos(int n, string name = "go")
+    protected static GameObject[] Gos(int n, string name = "go", bool active = true)
     {
         var all = new GameObject[n];
-        for (int i = 0; i < n; i++) all[i] = Go(name + i);
+        for (int i = 0; i < n; i++) all[i] = Go(name + i, active);
         return all;
     }
 
@@ -43,8 +43,6 @@ public abstract class Scene
         return s;
     }
 
-    protected static Text Text() { return Add<Text>("text"); }
-
     /// <summary>An object with a collider, tagged, as the other side of a trigger.</summary>
     protected static Collider Other(string tag, string name = "other")
     {
@@ -53,16 +51,25 @@ public abstract class Scene
         return go.AddComponent<BoxCollider>();
     }
 
-    /// <summary>Wires every unset public Text field with a Text and GameObject field with an
-    /// inactive object named after it, as a scene would.</summary>
+    /// <summary>Wires every unset public field, as a scene would: a GameObject with an inactive
+    /// object named after it, an engine component with one on an object of its own.</summary>
     protected static T Wire<T>(T c) where T : Component
     {
-        foreach (var f in typeof(T).GetFields().Where(f => !f.IsStatic && f.GetValue(c) == null))
+        foreach (var f in c.GetType().GetFields().Where(f => !f.IsStatic && f.GetValue(c) == null))
         {
-            if (f.FieldType == typeof(Text)) f.SetValue(c, Text());
             if (f.FieldType == typeof(GameObject)) f.SetValue(c, Go(f.Name, false));
+            else if (f.FieldType == typeof(Transform)) f.SetValue(c, Go(f.Name).transform);
+            else if (f.FieldType.Assembly == typeof(Component).Assembly && f.FieldType.IsSubclassOf(typeof(Component)))
+                f.SetValue(c, Go(f.Name).AddComponent(f.FieldType));
         }
         return c;
+    }
+
+    /// <summary>Loads the scene of that build index, as the level the objects then built stand in.</summary>
+    protected static void Level(int index)
+    {
+        Application.LoadLevel(index);
+        Frames.Step();
     }
 
     /// <summary>The twelve carriages (t41..e3) that the ride scripts stop and start, each a

@@ -95,9 +95,11 @@ namespace UnityEngine
                 if (child.gameObject.activeInHierarchy) child.gameObject.AwakeAll();
         }
 
-        public T AddComponent<T>() where T : Component, new()
+        public T AddComponent<T>() where T : Component, new() { return (T)AddComponent(typeof(T)); }
+
+        public Component AddComponent(Type type)
         {
-            var c = new T();
+            var c = (Component)Activator.CreateInstance(type);
             Bind(c);
             if (activeInHierarchy && c is MonoBehaviour b) b.DoAwake();
             return c;
