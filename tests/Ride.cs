@@ -76,4 +76,224 @@ public class Ride : Scene
         Assert.Equal("200", coins.traincoins.text);
         Assert.Equal("Cash Earned: " + (cash + 50) + "$", d.scoreText.text);
     }
+
+    static TimerScriptForRide[] Timers(params GameObject[] holders)
+    {
+        return holders.Select(h => Wire(h.AddComponent<TimerScriptForRide>())).ToArray();
+    }
+
+    [Fact]
+    public void J14_Throttle()
+    {
+        var go = Go("train");
+        var audio = go.AddComponent<AudioSource>();
+        var m = go.AddComponent<movefrvd>();
+        m.sliderspeed = Slider(10);
+        Frames.Run(3);
+        Assert.InRange(m.movespeed, 2.95f, 3.05f);
+        Assert.InRange(go.transform.position.z, 4.4f, 4.6f);
+        Assert.Equal((true, 1f), (movefrvd.trainStart, audio.volume));
+        m.sliderspeed.value = 2;
+        Frames.Step();
+        Assert.Equal(0f, audio.volume);
+        m.speedadjuster(5);
+        Assert.Equal(5f, m.movespeed);
+    }
+
+    [Fact]
+    public void J14_ThrottleThresholds()
+    {
+        var go = Go("train");
+        var audio = go.AddComponent<AudioSource>();
+        var m = go.AddComponent<movefrvd>();
+        m.sliderspeed = Slider(0);
+        var volumes = new[] { 3.8f, 3.95f, 4f, 3.9f, 3.8f }.Select(v => { m.sliderspeed.value = v; Frames.Step(); return audio.volume; });
+        Assert.Equal(new[] { 0f, 0f, 1f, 1f, 0f }, volumes.ToArray());
+        m.speedadjuster(5);
+        m.sliderspeed.value = 6.9f;
+        Frames.Run(1);
+        Assert.Equal(5f, m.movespeed);
+        m.sliderspeed.value = 7;
+        Frames.Run(1);
+        Assert.InRange(m.movespeed, 5.9f, 6.1f);
+        m.speedadjuster(16.9f);
+        Frames.Run(2);
+        Assert.InRange(m.movespeed, 17f, 17.03f);
+    }
+
+    [Fact]
+    public void J15_SpeedGauge()
+    {
+        var c = Wire(Add<colorscript>());
+        c.slider1.maxValue = 40;
+        c.slider1.value = 34;
+        Frames.Step();
+        Assert.Equal(Color.red, c.danger.color);
+        c.slider1.value = 10;
+        Frames.Step();
+        Assert.Equal(Color.green, c.danger.color);
+        c.Press();
+        Assert.Equal(0f, c.slider1.value);
+    }
+
+    [Fact]
+    public void J16_RideCountdown()
+    {
+        var t = Wire(Add<TimerScriptForRide>());
+        Frames.Run(5);
+        Assert.Equal("  0: 25", t.timertext.text);
+        Frames.Run(25);
+        Assert.Equal((0f, true), (Time.timeScale, t.continue1.activeSelf));
+        float frozen = TimerScriptForRide.timer1;
+        Frames.Run(1);
+        Assert.Equal(frozen, TimerScriptForRide.timer1);
+    }
+
+    [Fact]
+    public void J18_Boarding()
+    {
+        var a = Wire(Add<anim_move>());
+        a.slider1.maxValue = 40;
+        a.slider1.value = 13;
+        var walker = Wire(Add<charctermove>("passenger"));
+        var timers = Timers(walker.timer, walker.passengertrain, walker.coaltrain);
+        Add<passengeronof>().scrpt = walker.gameObject;
+        Frames.Step();
+        walker.enabled = false;
+        Frames.Step();
+        Assert.True(walker.enabled);
+        Assert.All(timers, t => Assert.False(t.enabled));
+        Enter(a, Other("Player"));
+        Frames.Run(3);
+        Assert.All(new[] { a.walkwave, a.walkwave5, a.walkwave9 }, w => Assert.True(w.GetBool("action1")));
+        Assert.True(charctermove.move);
+        Frames.Run(1);
+        Assert.InRange(walker.transform.position.z, 1.9f, 2.1f);
+        Frames.Run(9);
+        Assert.False(charctermove.move);
+        Enter(walker, Other("Finish"));
+        Frames.Step();
+        Assert.All(timers, t => Assert.True(t.enabled));
+        Assert.Equal(25f, TimerScriptForRide.timer1);
+        Assert.False(walker);
+    }
+
+    [Fact]
+    public void J19_PassengerAtFinish()
+    {
+        var p = Wire(Add<personinst>());
+        p.gameslider.maxValue = 40;
+        var timers = Timers(p.timer, p.passengerbox, p.coaltrain);
+        p.cube.transform.position = new Vector3(3, 0, 7);
+        Frames.Step();
+        TimerScriptForRide.timer1 = 50;
+        Enter(p, Other("Finish"));
+        Assert.All(timers, t => Assert.False(t.enabled));
+        Assert.Equal(0f, TimerScriptForRide.timer1);
+        Frames.Run(4);
+        Assert.Equal(p.cube.transform.position, GameObject.Find("passenger(Clone)").transform.position);
+        Frames.Run(2);
+        Assert.Equal((true, 0f), (p.levelcompleted.activeSelf, Time.timeScale));
+    }
+
+    [Fact]
+    public void J18_J19_BoardingAndFinishSplitAt13And14()
+    {
+        foreach (var speed in new[] { 13.5f, 14f })
+        {
+            Frames.Reset();
+            var a = Wire(Add<anim_move>());
+            var p = Wire(Add<personinst>());
+            Timers(p.timer, p.passengerbox, p.coaltrain);
+            a.slider1 = p.gameslider = Slider(speed);
+            charctermove.move = false;
+            Frames.Step();
+            Enter(a, Other("Player"));
+            Enter(p, Other("Finish"));
+            Frames.Run(6);
+            Assert.Equal((false, speed == 14f), (charctermove.move, a.levelfail.activeSelf));
+            Assert.Null(GameObject.Find("passenger(Clone)"));
+            Assert.Equal((0f, speed < 14f), (Time.timeScale, p.levelcompleted.activeSelf));
+        }
+    }
+
+    [Fact]
+    public void J20_Derailing()
+    {
+        Level(2);
+        var g = Add<gameover>();
+        g.speedslider = Slider(7);
+        var cars = Carriages(g, g.speedslider);
+        Wire(g).stopnow.SetActive(true);
+        Frames.Step();
+        Enter(g, Other("Untagged", "turntrigger"));
+        Assert.All(cars, c => Assert.False(c.enabled));
+        Assert.False(g.stopnow.activeSelf);
+        Frames.Run(2);
+        Assert.True(g.watchvideo.activeSelf);
+        Assert.Contains("gameoverloading", admob.Admob.Instance().banners);
+        g.Oncontinue();
+        Assert.Equal((40f, false, 0f), (TimerScriptForRide.timer1, g.watchvideo.activeSelf, g.speedslider.value));
+        Assert.All(cars, c => Assert.True(c.enabled));
+        g.Oncross();
+        Assert.True(g.crossloading.activeSelf);
+        Frames.Run(5);
+        Assert.Equal((false, 2), ((bool)g, ActiveIndex()));
+        var d = Derail(35);
+        Assert.Equal((false, true, true, true), (d.cart1.GetComponent<movefrvd>().enabled, d.cart2.GetComponent<Rigidbody>().isKinematic, d.tengine.GetComponent<Animator>().enabled, d.watchvideo.activeSelf));
+    }
+
+    static deatach Derail(float speed)
+    {
+        var d = Add<deatach>();
+        d.speedslide = Slider(speed);
+        Wire(d);
+        foreach (var part in new[] { d.tengine, d.cart1, d.cart2, d.arrow })
+        {
+            part.AddComponent<AudioSource>();
+            part.AddComponent<movefrvd>().sliderspeed = d.speedslide;
+            part.AddComponent<Rigidbody>();
+        }
+        d.tengine.AddComponent<Animator>().enabled = false;
+        Frames.Step();
+        Enter(d, Other("Untagged", "turntrigger"));
+        return d;
+    }
+
+    [Fact]
+    public void J20_DerailLimits()
+    {
+        var g = Add<gameover>();
+        g.speedslider = Slider(6.9f);
+        var cars = Carriages(g, g.speedslider);
+        Wire(g);
+        Frames.Step();
+        Enter(g, Other("Untagged", "turntrigger"));
+        Frames.Run(2);
+        Assert.All(cars, c => Assert.True(c.enabled));
+        Assert.False(g.watchvideo.activeSelf);
+        var d = Derail(34.9f);
+        Assert.Equal((true, false), (d.cart1.GetComponent<movefrvd>().enabled, d.watchvideo.activeSelf));
+    }
+
+    [Fact]
+    public void J21_SpeedZones()
+    {
+        var s = Wire(Add<speedbelow5>());
+        s.speedslider.maxValue = 40;
+        s.speedslider.value = 5.2f;
+        var l = Wire(Add<speedlimit>());
+        var b = Add<timebonus>();
+        Frames.Step();
+        var player = Other("Player");
+        Enter(l, player);
+        Enter(b, player);
+        Assert.Equal((true, 90f), (l.speedlimits.activeSelf, TimerScriptForRide.timer1));
+        Frames.Run(4.9f);
+        Assert.True(l.speedlimits.activeSelf);
+        Frames.Run(0.1f);
+        Assert.False(l.speedlimits.activeSelf);
+        Enter(s, player);
+        Assert.Equal((true, 0f), (s.watchvideo.activeSelf, Time.timeScale));
+    }
 }
