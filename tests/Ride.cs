@@ -296,4 +296,127 @@ public class Ride : Scene
         Enter(s, player);
         Assert.Equal((true, 0f), (s.watchvideo.activeSelf, Time.timeScale));
     }
+
+    static turneffect Turn(float value)
+    {
+        var t = Wire(Add<turneffect>());
+        t.lftrft.maxValue = 2;
+        t.lftrft.value = value;
+        Frames.Step();
+        Enter(t, Other("turn"));
+        return t;
+    }
+
+    [Fact]
+    public void J23_Turns()
+    {
+        var t = Turn(0.5f);
+        GameObject[] effects = { t.turneffect11, t.turneffect22, t.turneffect33, t.track31, t.track32, t.track33 };
+        Assert.True(t.lefttrack.activeSelf);
+        Assert.All(effects, e => Assert.True(e.activeSelf));
+        t.lftrft.value = 1.5f;
+        Enter(t, Other("turn"));
+        Assert.True(t.righttrack.activeSelf);
+        Assert.All(effects, e => Assert.False(e.activeSelf));
+        t.lftrft.value = 1;
+        Enter(t, Other("turn"));
+        Assert.True(t.turnnowpanel.activeSelf);
+        Frames.Run(5);
+        Assert.Equal((false, true, 0f), (t.turnnowpanel.activeSelf, t.levelfailed.activeSelf, Time.timeScale));
+        Time.timeScale = 1;
+        var r = Wire(Add<right1>());
+        r.slider = t.lftrft;
+        r.slider.value = 1.5f;
+        var l = Add<left>();
+        Input.held.Add("leftarrow");
+        Frames.Run(1);
+        Assert.InRange(r.transform.forward.x, 0.06f, 0.08f);
+        Assert.InRange(l.transform.forward.x, -0.78f, -0.75f);
+        var drop = Add<sliderdrop>();
+        drop.slider1 = r.slider;
+        drop.Onsliderdrop();
+        var turned = r.transform.rotation;
+        Frames.Step();
+        Assert.Equal((1f, turned), (r.slider.value, r.transform.rotation));
+    }
+
+    [Fact]
+    public void J23_TurnTakenWithinFiveSeconds()
+    {
+        var t = Turn(1);
+        Frames.Run(2);
+        t.lftrft.value = 0.5f;
+        Frames.Run(3);
+        Assert.Equal((false, false, 1f), (t.turnnowpanel.activeSelf, t.levelfailed.activeSelf, Time.timeScale));
+    }
+
+    [Fact]
+    public void J24_DirectionArrow()
+    {
+        var g = Wire(Add<getrotation>());
+        g.trainrotate.transform.rotation = Quaternion.AngleAxis(30, Vector3.up);
+        var c = Wire(Add<collidemove>());
+        var arrows = new[] { c.lookatt, c.passengerlookat, c.coallookat }.Select(a => a.AddComponent<getrotation>()).ToArray();
+        var r = Add<rotateoff>();
+        (r.lookatt, r.passengerlookat, r.coallookat) = (c.lookatt, c.passengerlookat, c.coallookat);
+        var look = Wire(Add<lookat>());
+        look.track1.position = new Vector3(10, 0, 0);
+        var arrow = Add<ookatspeedl>();
+        Frames.Run(1);
+        Assert.Equal(g.trainrotate.transform.rotation, g.arrowrotate.transform.rotation);
+        Assert.InRange(look.transform.forward.x, 0.999f, 1.001f);
+        Assert.InRange(arrow.transform.position.z, 34.9f, 35.1f);
+        Enter(c, Other("turnTrigger"));
+        Assert.All(arrows, a => Assert.False(a.enabled));
+        Enter(r, Other("Player"));
+        Assert.All(arrows, a => Assert.True(a.enabled));
+    }
+
+    [Fact]
+    public void J25_Cameras()
+    {
+        var c = Wire(Add<camscript>());
+        GameObject[] main = { c.maincam, c.coalmain, c.passengermain }, left = { c.lfullcam, c.coalleft, c.passengerleft };
+        var t = Wire(Add<trainnner>());
+        Frames.Step();
+        Assert.All(main, g => Assert.True(g.activeSelf));
+        Assert.All(left, g => Assert.False(g.activeSelf));
+        Tap(c.Oncamclick);
+        Tap(t.oncam);
+        Assert.All(main, g => Assert.False(g.activeSelf));
+        Assert.All(left, g => Assert.True(g.activeSelf));
+        Assert.Equal((true, false), (t.incam.activeSelf, t.camback.enabled));
+        Tap(t.oncam);
+        Assert.Equal((false, true), (t.incam.activeSelf, t.camback.enabled));
+    }
+
+    [Fact]
+    public void J26_Weather()
+    {
+        var w = Wire(Add<fogandsandstorm>());
+        w.blizard.SetActive(true);
+        Enter(w, Other("stormsmog"));
+        Assert.Equal((true, true, false), (w.smog.activeSelf, w.sandstorm.activeSelf, w.blizard.activeSelf));
+        Enter(w, Other("stromend"));
+        Assert.Equal((false, false), (w.smog.activeSelf, w.sandstorm.activeSelf));
+        Enter(w, Other("stormsmog"));
+        Enter(w, Other("rain"));
+        Assert.Equal((true, false), (w.rain.activeSelf, w.sandstorm.activeSelf));
+        Enter(w, Other("blizard"));
+        Assert.True(w.blizard.activeSelf);
+    }
+
+    [Fact]
+    public void J27_HornAndBump()
+    {
+        var h = Wire(Add<trainhornobj>());
+        h.abc = new AudioClip();
+        h.onhorn();
+        Assert.True(h.trainhornaudi.isPlaying);
+        var a = Add<anioncollision>();
+        var clip = a.gameObject.AddComponent<Animation>();
+        Frames.Step();
+        a.gameObject.SendMessage("OnCollisionEnter", new Collision(Go()));
+        Assert.True(clip.IsPlaying("train object animation"));
+    }
 }
