@@ -13,6 +13,8 @@ namespace UnityEngine
         const float epsilon = 1e-4f;
 
         internal static readonly List<GameObject> objects = new List<GameObject>();
+        // Stand-in's own: the objects of the scene, in the order they were made.
+        public static IReadOnlyList<GameObject> Objects { get { return objects; } }
         static readonly List<Routine> routines = new List<Routine>();
         static readonly List<Object> doomed = new List<Object>();
         internal static Scene? requested;
