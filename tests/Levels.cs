@@ -286,4 +286,63 @@ public class Levels : Scene
         Frames.Run(6);
         Assert.All(walkers, w => Assert.False(w));
     }
+
+    [Fact]
+    public void J35_Pedestrians()
+    {
+        var c = Wire(Add<cubeRide>());
+        c.taxi.transform.position = new Vector3(10, 0, 0);
+        var w = Add<waveandmovetowards>();
+        var a = Add<afraidj>();
+        var h = Add<Hitcar>();
+        var anims = new Component[] { w, a, h }.Select(x => x.gameObject.AddComponent<Animator>()).ToArray();
+        Frames.Step();
+        foreach (var x in new Component[] { c, w, a, h }) Enter(x, Other("any"));
+        Assert.Equal((true, 0.06f), (c.taxiComesWalk.GetBool("move"), c.character.transform.position.x));
+        Assert.Equal(new[] { true, true, true }, new[] { anims[0].GetBool("taxicom"), anims[1].GetBool("afraid"), anims[2].GetBool("divec") });
+        c.move = true;
+        Frames.Run(1);
+        Assert.InRange(c.character.transform.position.x, 3.05f, 3.07f);
+        a.gameObject.SendMessage("OnTriggerExit", Other("any"));
+        h.gameObject.SendMessage("OnTriggerExit", Other("any"));
+        Assert.Equal((false, false), (anims[1].GetBool("afraid"), anims[2].GetBool("divec")));
+    }
+
+    [Fact]
+    public void J36_AirResistance()
+    {
+        var a = Add<AerodynamicResistance>();
+        var body = a.gameObject.AddComponent<Rigidbody>();
+        a.transform.rotation = Quaternion.AngleAxis(90, Vector3.up);
+        body.velocity = a.transform.forward * 10 + a.transform.right;
+        Frames.Step();
+        Frames.Step();
+        var local = a.transform.InverseTransformDirection(body.velocity);
+        Assert.InRange(local.z, 7.999f, 8.001f);
+        Assert.InRange(local.x, 0.879f, 0.881f);
+    }
+
+    [Theory]
+    [InlineData(0.3f, 0.1f, -80f)]
+    [InlineData(0.1f, 0.3f, 80f)]
+    public void J37_AntiRollBar(float left, float right, float roll)
+    {
+        var car = Go("car");
+        var body = car.AddComponent<Rigidbody>();
+        var wheels = new[] { left, right }.Select((compression, i) =>
+        {
+            var w = Add<Wheel>("wheel" + i);
+            w.transform.SetParent(car.transform);
+            w.transform.position = new Vector3(2 * i - 1, 0, 0);
+            w.compression = compression;
+            return w;
+        }).ToArray();
+        var bar = car.AddComponent<AntiRollBar>();
+        (bar.wheel1, bar.wheel2) = (wheels[0], wheels[1]);
+        Frames.Step();
+        Assert.Equal(roll * -25, wheels[0].suspensionForceInput, 0.01f);
+        Assert.Equal(roll * 25, wheels[1].suspensionForceInput, 0.01f);
+        Assert.Equal(Vector3.zero, body.velocity);
+        Assert.Equal(roll, body.angularVelocity.z, 0.01f);
+    }
 }
