@@ -30,7 +30,7 @@ namespace UnityEngine
         public static T Instantiate<T>(T original) where T : Object
         {
             var go = original as GameObject ?? ((Component)(Object)original).gameObject;
-            GameObject clone = go.CloneObject(go.transform.position, go.transform.rotation);
+            GameObject clone = go.CloneObject();
             return original is GameObject ? (T)(Object)clone : (T)(Object)clone.GetComponent(original.GetType());
         }
 
@@ -127,11 +127,11 @@ namespace UnityEngine
                 b.Call(methodName, value);
         }
 
-        internal GameObject CloneObject(Vector3 position, Quaternion rotation)
+        internal GameObject CloneObject()
         {
             var clone = new GameObject(name + "(Clone)") { tag = tag, active = active };
-            clone.transform.position = position;
-            clone.transform.rotation = rotation;
+            clone.transform.position = transform.position;
+            clone.transform.rotation = transform.rotation;
             foreach (var c in components.Where(c => !(c is Transform)))
             {
                 var copy = (Component)c.Copy();
@@ -157,11 +157,10 @@ namespace UnityEngine
     {
         public GameObject gameObject { get; internal set; }
         public Transform transform { get { return gameObject.transform; } }
-        public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
+        public string tag { get { return gameObject.tag; } }
         public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
-        public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
 
         public T GetComponentInParent<T>()
         {
@@ -255,7 +254,7 @@ namespace UnityEngine
         Transform parentTransform;
         internal readonly List<Transform> children = new List<Transform>();
 
-        public Transform parent { get { return parentTransform; } set { SetParent(value); } }
+        public Transform parent { get { return parentTransform; } }
 
         /// <summary>Keeps the world place, as Unity's SetParent does by default.</summary>
         public void SetParent(Transform p)

@@ -12,7 +12,7 @@ namespace UnityEngine
         public static float timeScale = 1f;
     }
 
-    public enum KeyCode { None, A, D, P, Escape, LeftArrow, RightArrow, Space }
+    public enum KeyCode { Escape, LeftArrow, P }
     public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
     public enum RuntimePlatform { Android }
 
