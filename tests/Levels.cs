@@ -237,7 +237,7 @@ public class Levels : Scene
         Enter(e, Other("Player"));
         Enter(pick, Other("Player"));
         Assert.Equal((true, true), (e.takencube.activeSelf, e.pointcube.activeSelf));
-        Assert.All(e.models, m => Assert.False(m.GetComponent<charctermove>().enabled || !m.activeSelf));
+        Assert.All(e.models, m => Assert.Equal((true, false), (m.activeSelf, m.GetComponent<charctermove>().enabled)));
         Assert.Equal((RigidbodyConstraints.FreezeAll, true, false), (body.constraints, taker.enabled, pointCollider.enabled));
         Frames.Run(2);
         var first = e.models[0].transform;
