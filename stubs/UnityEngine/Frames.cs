@@ -103,7 +103,7 @@ namespace UnityEngine
 
         static void Resume(Routine r)
         {
-            if (!routines.Contains(r) || r.frame == frame) return;
+            if (r.frame == frame) return;
             if (r.owner != null && (r.owner.destroyed || r.stopsWhenInactive && !r.owner.gameObject.activeInHierarchy))
             {
                 routines.Remove(r);
