@@ -48,9 +48,7 @@ public class Ride : Scene
     [Fact]
     public void J22_Score()
     {
-        var train = Go("train");
-        train.AddComponent<AudioSource>();
-        train.AddComponent<movefrvd>().sliderspeed = Slider(10);
+        var train = Engine(Go("train"), Slider(10)).gameObject;
         var s = Wire(train.AddComponent<levelscore>());
         s.slider = Slider(10);
         var l = Wire(train.AddComponent<levelcomplete>());
@@ -85,10 +83,8 @@ public class Ride : Scene
     [Fact]
     public void J14_Throttle()
     {
-        var go = Go("train");
-        var audio = go.AddComponent<AudioSource>();
-        var m = go.AddComponent<movefrvd>();
-        m.sliderspeed = Slider(10);
+        var m = Engine(Go("train"), Slider(10));
+        var (go, audio) = (m.gameObject, m.GetComponent<AudioSource>());
         Frames.Run(3);
         Assert.InRange(m.movespeed, 2.95f, 3.05f);
         Assert.InRange(go.transform.position.z, 4.4f, 4.6f);
@@ -103,10 +99,8 @@ public class Ride : Scene
     [Fact]
     public void J14_ThrottleThresholds()
     {
-        var go = Go("train");
-        var audio = go.AddComponent<AudioSource>();
-        var m = go.AddComponent<movefrvd>();
-        m.sliderspeed = Slider(0);
+        var m = Engine(Go("train"), Slider(0));
+        var audio = m.GetComponent<AudioSource>();
         var volumes = new[] { 3.8f, 3.95f, 4f, 3.9f, 3.8f }.Select(v => { m.sliderspeed.value = v; Frames.Step(); return audio.volume; });
         Assert.Equal(new[] { 0f, 0f, 1f, 1f, 0f }, volumes.ToArray());
         m.speedadjuster(5);
@@ -249,11 +243,7 @@ public class Ride : Scene
         d.speedslide = Slider(speed);
         Wire(d);
         foreach (var part in new[] { d.tengine, d.cart1, d.cart2, d.arrow })
-        {
-            part.AddComponent<AudioSource>();
-            part.AddComponent<movefrvd>().sliderspeed = d.speedslide;
-            part.AddComponent<Rigidbody>();
-        }
+            Engine(part, d.speedslide).gameObject.AddComponent<Rigidbody>();
         d.tengine.AddComponent<Animator>().enabled = false;
         Frames.Step();
         Enter(d, Other("Untagged", "turntrigger"));

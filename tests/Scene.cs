@@ -72,17 +72,23 @@ public abstract class Scene
         Frames.Step();
     }
 
+    /// <summary>A movefrvd with its AudioSource on the object, driven by the speed slider.</summary>
+    protected static movefrvd Engine(GameObject go, Slider speed)
+    {
+        go.AddComponent<AudioSource>();
+        var m = go.AddComponent<movefrvd>();
+        m.sliderspeed = speed;
+        return m;
+    }
+
     /// <summary>The twelve carriages (t41..e3) that the ride scripts stop and start, each a
     /// movefrvd on the given speed slider.</summary>
     protected static movefrvd[] Carriages(Component c, Slider speed)
     {
         return "t41 t42 t43 p1 p2 p3 c1 c2 c3 e1 e2 e3".Split(' ').Select(n =>
         {
-            var go = Go(n);
-            go.AddComponent<AudioSource>();
-            var m = go.AddComponent<movefrvd>();
-            m.sliderspeed = speed;
-            c.GetType().GetField(n).SetValue(c, go);
+            var m = Engine(Go(n), speed);
+            c.GetType().GetField(n).SetValue(c, m.gameObject);
             return m;
         }).ToArray();
     }
