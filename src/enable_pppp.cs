@@ -14,7 +14,7 @@ public class enable_pppp : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Any collider entering shows every person, but creat_person stays off until enable runs four
+	/// Any collider entering shows every person, but charprefab stays off until enable runs four
 	/// seconds later.
 	/// </summary>
 	void OnTriggerEnter(Collider other){

@@ -42,7 +42,7 @@ public class enable_script1 : MonoBehaviour {
 	
 	
 	/// <summary>
-	/// Activates all models with chractoerM off, then every two seconds moves the next one to
+	/// Activates all models with charctermove off, then every two seconds moves the next one to
 	/// taken's position and rotation and starts leave_bus.
 	/// </summary>
 	IEnumerator someWait(){

@@ -26,7 +26,7 @@ public class out_going : MonoBehaviour {
 		
 	}
 	/// <summary>
-	/// Every two seconds places the next model at this object and turns on CharacterLeaveScript, so
+	/// Every two seconds places the next model at this object and turns on leave_bus, so
 	/// the first one appears after two seconds.
 	/// </summary>
 	IEnumerator pasng(){
