@@ -18,7 +18,7 @@ namespace UnityEngine
         static readonly List<Routine> routines = new List<Routine>();
         static readonly List<Object> doomed = new List<Object>();
         internal static Scene? requested;
-        static float fixedTime;
+        static float fixedTime, realDelta;
         static int frame;
 
         class Routine
@@ -26,6 +26,7 @@ namespace UnityEngine
             public MonoBehaviour owner;
             public IEnumerator steps;
             public float wait;
+            public bool realtime;
             public int frame;
             public bool stopsWhenInactive;
         }
@@ -62,6 +63,7 @@ namespace UnityEngine
         public static void Step(float dt = fixedStep)
         {
             frame++;
+            realDelta = dt;
             Time.deltaTime = dt * Time.timeScale;
             foreach (var b in Live().Where(b => !b.started))
             {
@@ -109,7 +111,7 @@ namespace UnityEngine
                 routines.Remove(r);
                 return;
             }
-            r.wait -= Time.deltaTime;
+            r.wait -= r.realtime ? realDelta : Time.deltaTime;
             if (r.wait > epsilon) return;
             r.frame = frame;
             if (!Advance(r)) routines.Remove(r);
@@ -126,7 +128,8 @@ namespace UnityEngine
                 Debug.Log(e);
                 return false;
             }
-            r.wait = r.steps.Current is WaitForSeconds w ? w.seconds : 0f;
+            r.realtime = r.steps.Current is WaitForSecondsRealtime;
+            r.wait = r.steps.Current is WaitForSeconds w ? w.seconds : r.steps.Current is WaitForSecondsRealtime u ? u.seconds : 0f;
             return true;
         }
 
