@@ -10,7 +10,7 @@ public class AerodynamicResistance : MonoBehaviour
     // The coefficients are half ( 0.5 * k * v^2 ).  Y is up.
     public Vector3 coefficients = new Vector3(3, 4, .5f);
 
-    void Update()
+    void FixedUpdate()
     {
         // Local-space velocity lets each axis use its own coefficient.
         Vector3 realVelocity = transform.InverseTransformDirection(GetComponent<Rigidbody>().velocity);

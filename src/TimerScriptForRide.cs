@@ -24,6 +24,9 @@ public class TimerScriptForRide : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		timer1 -= Time.deltaTime;
+		if (timer1 < 0) {
+			timer1 = 0;
+		}
 		minutes = Mathf.Floor(timer1 / 60);
 		second = timer1 % 60;
 		// Keeps the seconds display at 59 or below.

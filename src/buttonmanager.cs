@@ -54,6 +54,8 @@ public class buttonmanager : MonoBehaviour {
 	public void No(){
 		quit.SetActive (false);
 		Time.timeScale = 1f;
+		trainsound.GetComponent<AudioSource>().enabled = true;
+		disttext.GetComponent<tdist>().enabled = true;
 	}
 
 	public void ON()

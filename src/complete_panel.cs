@@ -9,6 +9,7 @@ public class complete_panel : MonoBehaviour {
 	public int obj;
 
 	public GameObject compl_panal;
+	bool reached;
 
 	// Use this for initialization
 	void Start () {
@@ -21,6 +22,9 @@ public class complete_panel : MonoBehaviour {
 	}
 
 	void OnTriggerEnter(Collider other){
+		// Each carriage of the train enters too, so the reward is paid for the first one only.
+		if (reached) return;
+		reached = true;
 		// Progress only rises, so reaching an earlier level's trigger never lowers "unlock".
 		if(PlayerPrefs.GetInt("unlock")<obj)
 		{

@@ -29,7 +29,6 @@ public class enable_pppp : MonoBehaviour {
 	void enable(){
 		foreach (GameObject pe in persons) {
 			pe.GetComponent<charprefab>().enabled = true;
-			Invoke("enable",4);
 		}
 		
 	}

@@ -54,7 +54,7 @@ public class levelscore : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		sliderValue.text = slider.value.ToString ("0.0f");
+		sliderValue.text = slider.value.ToString ("0.0");
 		
 		
 		

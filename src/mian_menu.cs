@@ -47,11 +47,12 @@ public class mian_menu : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Unlike normal_button, timeScale is not reset here before scene 2 loads.
+	/// Like normal_button, it restores timeScale before scene 2 loads.
 	/// </summary>
 	public void snow_buttons(int obj)
 	{
 		click_script.onsound = true;
+		Time.timeScale = 1;
 		SceneManager.LoadScene (2);
 		PlayerPrefs.SetInt ("level", obj);
 	}

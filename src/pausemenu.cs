@@ -6,7 +6,7 @@ public class pausemenu : MonoBehaviour {
 	public GameObject pausedUI;
 	private bool paused;
 
-	void start(){
+	void Start(){
 
 		pausedUI.SetActive (false);
 		
@@ -17,15 +17,14 @@ public class pausemenu : MonoBehaviour {
 	void Update () {
 		if (Input.GetKeyDown (KeyCode.P)) {
 			paused = !paused;
+			// Set on the key alone, so a pause by another script holds.
+			Time.timeScale = paused ? 0 : 1;
 		}
-		// Applied every frame, so this overrides Time.timeScale set by other scripts.
 		if (paused) {
 			pausedUI.SetActive (true);
-			Time.timeScale = 0;
 		}
 		if (!paused) {
 			pausedUI.SetActive (false);
-			Time.timeScale = 1;
 		}
 	}
 }

@@ -44,12 +44,12 @@ public class personinst : MonoBehaviour
         }
         else if(gameslider.value >= 14)
         {
-            // The two-second wait below does not finish until something restores timeScale.
+            // The two-second wait below counts real time, so it still ends.
             Time.timeScale = 0;
         }
         
 
-        yield return new WaitForSeconds (2);
+        yield return new WaitForSecondsRealtime (2);
         levelcompleted.SetActive (true);
         Time.timeScale = 0;
     }

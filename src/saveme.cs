@@ -11,7 +11,7 @@ public class saveme : MonoBehaviour {
 	public GameObject traindist;
 
 
-	void start(){
+	void Start(){
 		savemebtn.SetActive (false);
 	}
 	/// <summary>

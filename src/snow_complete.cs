@@ -6,6 +6,7 @@ public class snow_complete : MonoBehaviour
 
 	public int obj;
 	public GameObject compl_panal;
+	bool reached;
 
 
 
@@ -25,10 +26,12 @@ public class snow_complete : MonoBehaviour
 	}
 
 	/// <summary>
-	/// There is no tag check: every entering collider adds coins again and schedules another panel.
+	/// There is no tag check: the first collider to enter pays the coins and schedules the panel.
 	/// </summary>
 	void OnTriggerEnter (Collider other)
 	{
+		if (reached) return;
+		reached = true;
 		// The saved unlock only ever rises. A smaller obj leaves it unchanged.
 		if (PlayerPrefs.GetInt ("unlock_snow") < obj) {
 			PlayerPrefs.SetInt ("unlock_snow", obj);

@@ -47,6 +47,7 @@ public class turneffect : MonoBehaviour {
 		if(lftrft.value <1.0f){
 			
 			lefttrack.SetActive(true);
+			righttrack.SetActive(false);
 			turneffect11.SetActive(true);
 			turneffect22.SetActive(true);
 			turneffect33.SetActive(true);
@@ -61,6 +62,7 @@ public class turneffect : MonoBehaviour {
 		else if(lftrft.value > 1.0f){
 			
 			righttrack.SetActive(true);
+			lefttrack.SetActive(false);
 			turneffect11.SetActive(false);
 			turneffect22.SetActive(false);
 			turneffect33.SetActive(false);

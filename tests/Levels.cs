@@ -15,6 +15,7 @@ public class Levels : Scene
         c.obj = 4;
         Frames.Step();
         Enter(c, Other("Player"));
+        Enter(c, Other("cart"));
         Assert.Equal(4, PlayerPrefs.GetInt("unlock"));
         Assert.Equal(200, PlayerPrefs.GetInt("totalcoins"));
         Frames.Run(7.9f);
@@ -32,6 +33,7 @@ public class Levels : Scene
         c.obj = 4;
         Frames.Step();
         Enter(c, Other("Player"));
+        Enter(c, Other("cart"));
         Assert.Equal(4, PlayerPrefs.GetInt("unlock_snow"));
         Assert.Equal(0, PlayerPrefs.GetInt("unlock"));
         Assert.Equal(220, PlayerPrefs.GetInt("totalcoins"));
@@ -127,6 +129,9 @@ public class Levels : Scene
         Assert.Equal((0f, false, 0f, false, true), (f.fuelimage.value, score.enabled, Time.timeScale, f.trainmainaudio.activeSelf, f.failed.activeSelf));
         var s = Wire(Add<saveme>());
         (s.traindist, s.trainmainaudio, s.fuelimage) = (f.traindist, f.trainmainaudio, f.fuelimage);
+        s.savemebtn.SetActive(true);
+        Frames.Step();
+        Assert.False(s.savemebtn.activeSelf);
         s.savemebtn.SetActive(true);
         s.onsaveme();
         Frames.Step();
@@ -281,9 +286,12 @@ public class Levels : Scene
         Assert.Equal((true, f.transform.position), (f.person.activeSelf, f.person.transform.position));
         Frames.Run(4);
         Assert.All(walkers, w => Assert.True(w.enabled));
+        walkers[1].enabled = false;
         Frames.Run(1);
         Assert.InRange(walkers[0].transform.position.z, 0.59f, 0.62f);
-        Frames.Run(6);
+        Frames.Run(4);
+        Assert.False(walkers[1].enabled);
+        Frames.Run(2);
         Assert.All(walkers, w => Assert.False(w));
     }
 
@@ -315,7 +323,6 @@ public class Levels : Scene
         var body = a.gameObject.AddComponent<Rigidbody>();
         a.transform.rotation = Quaternion.AngleAxis(90, Vector3.up);
         body.velocity = a.transform.forward * 10 + a.transform.right;
-        Frames.Step();
         Frames.Step();
         var local = a.transform.InverseTransformDirection(body.velocity);
         Assert.InRange(local.z, 7.999f, 8.001f);

@@ -190,8 +190,9 @@ public class Menus : Scene
         Time.timeScale = 0;
         Tap(() => m.normal_button(4));
         Assert.Equal((4, 1f, 1), (PlayerPrefs.GetInt("level"), Time.timeScale, ActiveIndex()));
+        Time.timeScale = 0;
         Tap(() => ModeMenu().snow_buttons(2));
-        Assert.Equal((2, 2), (PlayerPrefs.GetInt("level"), ActiveIndex()));
+        Assert.Equal((2, 1f, 2), (PlayerPrefs.GetInt("level"), Time.timeScale, ActiveIndex()));
         Tap(ModeMenu().play);
         Assert.Equal(3, ActiveIndex());
     }
@@ -333,7 +334,7 @@ public class Menus : Scene
         Frames.Step();
         Assert.Equal((true, 0f, false, false, true), (b.quit.activeSelf, Time.timeScale, sound.enabled, score.enabled, pause.enabled));
         Tap(b.No);
-        Assert.Equal((false, 1f), (b.quit.activeSelf, Time.timeScale));
+        Assert.Equal((false, 1f, true, true), (b.quit.activeSelf, Time.timeScale, sound.enabled, score.enabled));
         Tap(b.OFF);
         Assert.False(music.enabled);
         Tap(b.ON);
@@ -369,6 +370,9 @@ public class Menus : Scene
         Input.down.Add("p");
         Frames.Step();
         Assert.Equal((false, 1f), (m.pausedUI.activeSelf, Time.timeScale));
+        Time.timeScale = 0;
+        Frames.Step();
+        Assert.Equal(0f, Time.timeScale);
     }
 
     static pausemenu1 PauseMenu()

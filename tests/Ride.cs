@@ -207,7 +207,7 @@ public class Ride : Scene
             Frames.Run(6);
             Assert.Equal((false, speed == 14f), (charctermove.move, a.levelfail.activeSelf));
             Assert.Null(GameObject.Find("passenger(Clone)"));
-            Assert.Equal((0f, speed < 14f), (Time.timeScale, p.levelcompleted.activeSelf));
+            Assert.Equal((0f, true), (Time.timeScale, p.levelcompleted.activeSelf));
         }
     }
 
@@ -306,7 +306,7 @@ public class Ride : Scene
         Assert.All(effects, e => Assert.True(e.activeSelf));
         t.lftrft.value = 1.5f;
         Enter(t, Other("turn"));
-        Assert.True(t.righttrack.activeSelf);
+        Assert.Equal((true, false), (t.righttrack.activeSelf, t.lefttrack.activeSelf));
         Assert.All(effects, e => Assert.False(e.activeSelf));
         t.lftrft.value = 1;
         Enter(t, Other("turn"));
