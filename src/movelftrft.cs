@@ -59,15 +59,11 @@ public class movelftrft : MonoBehaviour {
 		if (Input.GetKeyUp ("d")) {
 			if (index < n.Length - 1) {
 				index++;
-			} else {
-				index = index;
 			}
 		}
 		if (Input.GetKeyDown ("a")) {
 			if (index > 0) {
 				index--;
-			} else {
-				index = index;
 			}
 		}
 		//Train left right movement to left right track
@@ -120,7 +116,7 @@ public class movelftrft : MonoBehaviour {
 			if(t.phase == TouchPhase.Ended)
 			{
 				_secondPressPos = new Vector2(t.position.x,t.position.y);
-				_currentSwipe = new Vector3(_secondPressPos.x -_firstPressPos.x,_secondPressPos.y-_firstPressPos.y);
+				_currentSwipe = new Vector2(_secondPressPos.x -_firstPressPos.x,_secondPressPos.y-_firstPressPos.y);
 
 				// Moves under MinSwipeLength pixels (5 by default) count as taps and leave the
 				// track unchanged.
@@ -140,8 +136,6 @@ public class movelftrft : MonoBehaviour {
 					SwipeDirection = Swipe.Left;
 					if (index >0) {
 						index--;
-					} else {
-						index = index;
 					}
 				}
 				else if(_currentSwipe.x >0  && _currentSwipe.y > -0.5f   && _currentSwipe.y <0.5f) 
@@ -149,8 +143,6 @@ public class movelftrft : MonoBehaviour {
 					SwipeDirection = Swipe.Right;
 					if (index < n.Length - 1) {
 						index++;
-					} else {
-						index = index;
 					}
 				}
 
