@@ -40,7 +40,7 @@ public class animtrigger : MonoBehaviour {
 		//unity
 		Advertisement.Initialize("YOUR_UNITY_ADS_GAME_ID");
 		//heyzap
-		Heyzap.HeyzapAds.Start("YOUR_HEYZAP_PUBLISHER_ID", 0);
+		Heyzap.HeyzapAds.Start("YOUR_HEYZAP_PUBLISHER_ID", HeyzapAds.FLAG_NO_OPTIONS);
 
 		//heyzapinit
 		Heyzap.HZInterstitialAd.fetch();

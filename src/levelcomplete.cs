@@ -33,7 +33,7 @@ public class levelcomplete : MonoBehaviour {
 		if(animtrigger.haltDistance == false ){
 			
 			
-			levelpassdist.text = string.Empty + distance.ToString() + string.Empty;
+			levelpassdist.text = distance.ToString();
 			distance += Time.deltaTime * accer;
 			
 		}

@@ -58,10 +58,10 @@ public class levelscore : MonoBehaviour {
 		
 		
 		
-		textdist.text = string.Empty + dist.ToString() + string.Empty;
+		textdist.text = dist.ToString();
 		dist +=Time.deltaTime * accer;
 		
-		leveldistlevelcomplete.text = string.Empty + distlevelcomplete.ToString() + string.Empty;
+		leveldistlevelcomplete.text = distlevelcomplete.ToString();
 		
 		
 		// Level-complete distance grows only while the train is started and not halted, whereas

@@ -42,7 +42,7 @@ public class roundspawner : MonoBehaviour {
 	{
 		GameObject go;
 		// Always index 1, so roundprefabs needs at least two entries.
-		go = Instantiate (roundprefabs [1]) as GameObject;
+		go = Instantiate (roundprefabs [1]);
 		go.transform.SetParent (transform);
 		go.transform.position = Vector3.right * spawnX;
 		spawnX += roundlength;

@@ -14,7 +14,7 @@ public class tdist : MonoBehaviour {
 	void Update () {
 	
 		// Shows 0.1, 1.1, 2.1…, so the score rises one step per rendered frame.
-		disttext.text = "SCORE        "+initaldist.ToString ()+string.Empty;
+		disttext.text = "SCORE        "+initaldist.ToString ();
 		initaldist++;
 	}
 }
