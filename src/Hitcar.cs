@@ -12,7 +12,6 @@ public class Hitcar : MonoBehaviour {
 	public GameObject Player ;
 	
 	// Use this for initialization
-	// Use this for initialization
 	void  Start () {
 		DiveAnim = GetComponent<Animator>();
 		

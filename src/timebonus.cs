@@ -24,7 +24,6 @@ public class timebonus : MonoBehaviour {
 			
 
 			TimerScriptForRide.timer1 = 90;
-			TimerScriptForRide.timer1 = 90;
 			
 		}
 		
