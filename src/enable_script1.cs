@@ -7,10 +7,10 @@ public class enable_script1 : MonoBehaviour {
 	
 	public GameObject[] models;
 	
-	private GameObject taker;
+	private GameObject taken;
 	public GameObject takencube;
 	public GameObject pointcube;
-	private GameObject p1;
+	private GameObject point_1;
 	private bool ena_for1;
 	
 	
@@ -26,9 +26,9 @@ public class enable_script1 : MonoBehaviour {
 	/// </summary>
 	void Update(){
 		
-		p1 = GameObject.Find( "point_1" );
+		point_1 = GameObject.Find( "point_1" );
 		
-		taker = GameObject.Find( "taken" );
+		taken = GameObject.Find( "taken" );
 	}
 	
 	void OnTriggerEnter(Collider other){
@@ -47,9 +47,9 @@ public class enable_script1 : MonoBehaviour {
 	/// </summary>
 	IEnumerator someWait(){
 		
-		foreach(GameObject all in models){
+		foreach(GameObject model in models){
 			
-			all.SetActive(true);
+			model.SetActive(true);
 			print(" corotine working");
 			
 			for(int i=0;i<=models.Length-1;i++){
@@ -62,8 +62,8 @@ public class enable_script1 : MonoBehaviour {
 		for(int i=0;i<=models.Length-1;i++){
 			yield return new WaitForSeconds(2);
 			
-			models[i].transform.position = taker.transform.position;
-			models[i].transform.rotation = taker.transform.rotation;
+			models[i].transform.position = taken.transform.position;
+			models[i].transform.rotation = taken.transform.rotation;
 			
 			models[i].gameObject.GetComponent<leave_bus>().enabled=true;
 			

@@ -59,10 +59,10 @@ public class leftrightarrow : MonoBehaviour {
 		
 		// Every train is hidden each frame and then only the current one is shown until play is
 		// set, so the preview always matches currtrain.
-		foreach (GameObject trains1 in trains)
+		foreach (GameObject go in trains)
 		{
 			
-			trains1.SetActive(false);
+			go.SetActive(false);
 		}
 		if(play == false){
 			
@@ -129,7 +129,7 @@ public class leftrightarrow : MonoBehaviour {
 		
 		loadingpanel.SetActive(true);
 		trainselectionoff.SetActive(false);
-		StartCoroutine(loading123());
+		StartCoroutine(loading());
 		
 		Admob.Instance().showBannerRelative(new admob.AdSize(300, 260), admob.AdPosition.TOP_LEFT, 0,"loadingmedium");
 	}
@@ -138,7 +138,7 @@ public class leftrightarrow : MonoBehaviour {
 	/// After the five-second loading panel, saves the chosen index under trainsmain and then loads
 	/// the passenger-train scene.
 	/// </summary>
-	IEnumerator loading123(){
+	IEnumerator loading(){
 		
 		yield return new WaitForSeconds(5);
 		selectioncam.SetActive(false);

@@ -69,11 +69,11 @@ public class mainmenuebuttons : MonoBehaviour {
 		}
 		 admob.Admob.Instance().showBannerRelative (new admob.AdSize (280,132), admob.AdPosition.TOP_LEFT, 0,"mainloading");
 
-		StartCoroutine (loading1 ());
+		StartCoroutine (loading ());
 		//banners end
 		admob.Admob.Instance().removeBanner("main");
 	}
-	IEnumerator loading1 ()
+	IEnumerator loading ()
 	{
 		Debug.Log (Time.timeScale + " time scale");
 		// Five second loading screen; it needs timeScale 1, which Start sets.

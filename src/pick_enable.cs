@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class pick_enable : MonoBehaviour {
 	
-	private GameObject takerrrr;
+	private GameObject taker;
 	
 	private GameObject pick;
 	
@@ -19,7 +19,7 @@ public class pick_enable : MonoBehaviour {
 		
 		
 		// These lookups run every frame, so an Update must run before the first trigger.
-		takerrrr = GameObject.Find("taker");
+		taker = GameObject.Find("taker");
 		pick = GameObject.Find("point_1");
 		bus = GameObject.FindGameObjectWithTag("side1");
 		
@@ -34,7 +34,7 @@ public class pick_enable : MonoBehaviour {
 		
 		bus.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePosition |
 			RigidbodyConstraints.FreezeRotationY| RigidbodyConstraints.FreezeRotationX | RigidbodyConstraints.FreezeRotation;
-		takerrrr.GetComponent<BoxCollider>().enabled = true;
+		taker.GetComponent<BoxCollider>().enabled = true;
 		
 		pick.GetComponent<BoxCollider>().enabled= false;
 		
